@@ -95,10 +95,10 @@ namespace BMI_Calculator
 
             try
             {
-                // Age in whole years: days since birth divided by 365, rounded to the nearest
-                // integer rather than truncated. Example: 940 days / 365 = 2.58, which becomes 3.
+                // Age in completed years: days since birth divided by 365, rounded down.
+                // Example: 940 days / 365 = 2.58, which becomes 2.
                 // A birth date in the future gives a negative age.
-                years = Math.Round(Convert.ToDecimal(DateTime.Now.Date.Subtract(dob).TotalDays) / 365, 0);
+                years = Math.Floor(Convert.ToDecimal(DateTime.Now.Date.Subtract(dob).TotalDays) / 365);
             }
             catch (Exception)
             {
@@ -106,11 +106,15 @@ namespace BMI_Calculator
             }
 
             // CalculatePercentile only has limits for whole ages 2 to 17. On this early return
-            // only the message changes; a BMI figure and range lines from an earlier calculation
-            // stay on screen.
+            // the BMI figure and range lines from an earlier calculation are cleared.
             if (years < 2 || years > 17)
             {
                 tblMessage.Text = "Select Age limit b/w 2-17 years";
+                tblBMI.Text = "";
+                tblCatag1.Text = "";
+                tblCatag2.Text = "";
+                tblCatag3.Text = "";
+                tblCatag4.Text = "";
                 return;
             }
 
@@ -203,19 +207,23 @@ namespace BMI_Calculator
 
             try
             {
-                // Same whole-year rounding of days / 365 as the metric path.
-                years = Math.Round(Convert.ToDecimal(DateTime.Now.Date.Subtract(dob).TotalDays) / 365, 0);
+                // Same rounding down of days / 365 to completed years as the metric path.
+                years = Math.Floor(Convert.ToDecimal(DateTime.Now.Date.Subtract(dob).TotalDays) / 365);
             }
             catch (Exception)
             {
                 years = 0;
             }
 
-            // Same 2 to 17 limit as the metric path; earlier results other than the message stay
-            // shown.
+            // Same 2 to 17 limit as the metric path; earlier results are cleared the same way.
             if (years < 2 || years > 17)
             {
                 tblMessage.Text = "Select Age limit b/w 2-17 years";
+                tblBMI.Text = "";
+                tblCatag1.Text = "";
+                tblCatag2.Text = "";
+                tblCatag3.Text = "";
+                tblCatag4.Text = "";
                 return;
             }
 
@@ -302,6 +310,7 @@ namespace BMI_Calculator
             dtMET.SelectedDate = DateTime.Now.Date;
             dtST.SelectedDate = DateTime.Now.Date;
             tblMessage.Text = "";
+            tblBMI.Text = "";
             tblCatag1.Text = "";
             tblCatag2.Text = "";
             tblCatag3.Text = "";
@@ -348,7 +357,7 @@ namespace BMI_Calculator
         /// </summary>
         private void CalculatePercentile(decimal bmi, decimal years, string gender)
         {
-            // Age arrives as a decimal. Because the callers round it to a whole number, the
+            // Age arrives as a decimal. Because the callers round it down to a whole number, the
             // equality tests below hit exactly one branch.
             decimal age = years;
 
